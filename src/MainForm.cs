@@ -325,7 +325,12 @@ namespace SharedChests
 
         private void _lnkCopyright_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start("http://obmevia.example/");
+            // Mono's shell execute hands no URL to the system's browser, so on Unix xdg-open is
+            // started directly.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "http://obmevia.example/");
+            else
+                Process.Start("http://obmevia.example/");
         }
 
         private void _cmbLanguage_SelectedIndexChanged(object sender, EventArgs e)
