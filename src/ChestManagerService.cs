@@ -10,7 +10,7 @@ namespace SharedChests
     /// </summary>
     class ChestManagerService : IChestManagerService
     {
-        private const string ChestFileExtention = ".bin";
+        private const string ChestFileExtension = ".bin";
         private const string RestoreFileExtension = ".restore";
 
         private readonly string _gameChestFilePath;
@@ -40,7 +40,7 @@ namespace SharedChests
 
             // Only the top level of the work folder is listed, so copies in subfolders never
             // appear; the game chest is always yielded first.
-            foreach(var file in Directory.EnumerateFiles(_workFolderPath, "*" + ChestFileExtention, SearchOption.TopDirectoryOnly))
+            foreach(var file in Directory.EnumerateFiles(_workFolderPath, "*" + ChestFileExtension, SearchOption.TopDirectoryOnly))
             {
                 filename = Path.GetFileNameWithoutExtension(file);
                 yield return filename;
@@ -105,7 +105,7 @@ namespace SharedChests
 
         private string GetChestFilePath(string name)
         {
-            return Path.Combine(_workFolderPath, name + ChestFileExtention);
+            return Path.Combine(_workFolderPath, name + ChestFileExtension);
         }
     }
 }
