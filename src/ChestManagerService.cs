@@ -35,15 +35,13 @@ namespace SharedChests
 
         public IEnumerable<string> GetChestList()
         {
-            var filename = _gameChestName;
-            yield return filename;
+            yield return _gameChestName;
 
             // Only the top level of the work folder is listed, so copies in subfolders never
             // appear; the game chest is always yielded first.
             foreach(var file in Directory.EnumerateFiles(_workFolderPath, "*" + ChestFileExtension, SearchOption.TopDirectoryOnly))
             {
-                filename = Path.GetFileNameWithoutExtension(file);
-                yield return filename;
+                yield return Path.GetFileNameWithoutExtension(file);
             }
         }
 
@@ -73,8 +71,7 @@ namespace SharedChests
 
         public void Delete(string name)
         {
-            var oldFilePath = GetChestFilePath(name);
-            File.Delete(oldFilePath);
+            File.Delete(GetChestFilePath(name));
         }
 
         public void Apply(string name)
