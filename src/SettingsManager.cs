@@ -53,7 +53,7 @@ namespace SharedChests
 
         private static Settings GetDefault()
         {
-            var userDocumentsFolderPath = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            var userDocumentsFolderPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             var torchlight2SaveFolderPath = Path.Combine(userDocumentsFolderPath, @"My Games\Runic Games\Torchlight 2\save");
             var workFolderPath = Path.Combine(torchlight2SaveFolderPath, Properties.Resources.WorkFolderName);
             var gameChestFilePath = Path.Combine(torchlight2SaveFolderPath, "sharedstash_v2.bin");
