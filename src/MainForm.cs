@@ -327,10 +327,11 @@ namespace SharedChests
         {
             // Mono's shell execute hands no URL to the system's browser, so on Unix xdg-open is
             // started directly.
+            const string url = "http://obmevia.example/";
             if (Environment.OSVersion.Platform == PlatformID.Unix)
-                Process.Start("xdg-open", "http://obmevia.example/");
+                Process.Start("xdg-open", url);
             else
-                Process.Start("http://obmevia.example/");
+                Process.Start(url);
         }
 
         private void _cmbLanguage_SelectedIndexChanged(object sender, EventArgs e)
